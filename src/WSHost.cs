@@ -12,7 +12,7 @@ namespace Quarevel.Selvolin.Wsint.Test.WebService
             try
             {
                 // int.Parse throws if the key is missing or not an integer; the catch below then
-                // prints only the stack trace.
+                // prints it.
                 int NUM_MSGS = int.Parse(ConfigurationManager.AppSettings["NUM_MSGS"]);
                 
                 int MSG_SIZE = int.Parse(ConfigurationManager.AppSettings["MSG_SIZE"]);
@@ -34,8 +34,9 @@ namespace Quarevel.Selvolin.Wsint.Test.WebService
             }
             catch (System.Exception e)
             {
-                Console.WriteLine(e.StackTrace);
-                // Holds the console open so the stack trace can be read before the process exits.
+                Console.WriteLine(e);
+                Environment.ExitCode = 1;
+                // Holds the console open so the error can be read before the process exits.
                 Console.ReadLine();
             }
         }
